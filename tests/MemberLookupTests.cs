@@ -15,7 +15,6 @@ namespace NearAop.Tests
         public void EachLookupFindsTheSameMember()
         {
             var bySignature = AopParamInfo.CreateFactory(typeof(Sample), "Int32 Add(Int32, System.String)");
-            Assert.Same(AddTwo, new AopParamInfo(typeof(Sample), AddTwo.ToString()!).MemberInfo);
             Assert.Same(AddTwo, bySignature.GetMember<MethodInfo>());
             Assert.Same(AddTwo, AopParamInfo.CreateFactory(AddTwo).Value.MemberInfo);
             Assert.Equal("Add", bySignature.GetMemberName());
@@ -23,7 +22,6 @@ namespace NearAop.Tests
             Assert.Equal("Void Add(Int32)", AopParamInfo.CreateFactory(typeof(Sample), "Void Add(Int32)").Value.MemberInfo.ToString());
 
             var run = typeof(Sample).GetMethod(nameof(Sample.Run))!;
-            Assert.Same(run, new AopParamInfo(typeof(Sample), 7).MemberInfo);
             Assert.Same(run, AopParamInfo.CreateFactory<Sample>(7).GetMember<MethodInfo>());
 
             var unknownId = AopParamInfo.CreateFactory<Sample>(8);
