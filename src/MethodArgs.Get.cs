@@ -41,9 +41,9 @@ namespace NearAop
 
         private bool TestIndex(int paramIndex)
         {
-            // Only the upper bound is tested, and no mapping check runs, so a member that is not a
-            // method gives length 0 and every index fails.
-            return paramIndex < NameMap.ParamNames.Length;
+            // No mapping check runs, so a member that is not a method gives length 0 and every
+            // index fails.
+            return paramIndex >= 0 && paramIndex < NameMap.ParamNames.Length;
         }
 
         /// <summary>
