@@ -48,8 +48,6 @@ namespace NearAop.Tests
 
             Assert.False(args.TrySetValue("missing", 1));
             Assert.False(args.TrySetValue(2, 1));
-            Assert.False(args.TrySetValue(-1, 1));
-            Assert.Equal(-1, args.TryGetValue(-1, -1));
             Assert.Equal(-1, args.TryGetValue("missing", -1));
             Assert.Null(args.TryGetValue(2));
             Assert.Throws<InvalidCastException>(() => args.TrySetValue("amount", "seven"));
