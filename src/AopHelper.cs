@@ -35,7 +35,6 @@ namespace NearAop
                 return castValue;
             }
 
-            var interfaceName = testObject.GetType().GetInterfaces().Select(x => x.FullName);
             // Frame file and line data is captured when available. GetCallStep removes this
             // class's own frames, so the listing starts at the caller.
             var stackTrace = new StackTrace(true);
