@@ -38,8 +38,8 @@ namespace NearAop
             // Frame file and line data is captured when available. GetCallStep removes this
             // class's own frames, so the listing starts at the caller.
             var stackTrace = new StackTrace(true);
-            var exptionMsg = $"[{callPath}] not is [{typeof(T).FullName}],请参考文档SetProxySourceAttribute特性";
-            var info = stackTrace.GetCallStep(exptionMsg);
+            var exceptionMsg = $"[{callPath}] not is [{typeof(T).FullName}],请参考文档SetProxySourceAttribute特性";
+            var info = stackTrace.GetCallStep(exceptionMsg);
             throw new InvalidCastException(info);
         }
 
@@ -171,20 +171,20 @@ namespace NearAop
             handler.RaiseEvent(sender, propertyName);
         }
 
-        private static string GetCallStep(this StackTrace stackTrace, string fieldName)
+        private static string GetCallStep(this StackTrace stackTrace, string message)
         {
             // Frames whose "DeclaringType : method" text starts with AopHelper's full name are
             // dropped.
             var ignore = typeof(AopHelper).ToString();
-            var ar = from method in stackTrace.GetFrames().Select(x => x.GetMethod())
-                     let str = getCallStep(method)
-                     where !str.StartsWith(ignore)
-                     select str;
+            var frameLines = from method in stackTrace.GetFrames().Select(x => x.GetMethod())
+                             let str = getCallStep(method)
+                             where !str.StartsWith(ignore)
+                             select str;
             // Numbering counts only the kept frames, padded to three characters, e.g. i=0 gives "0
             // Foo : Void Run()" and i=12 gives "12 Foo : ...".
-            var sGroup = ar.Select((str, i) => $"{i,-3}{str}");
+            var numberedLines = frameLines.Select((str, i) => $"{i,-3}{str}");
             // The message is the first line, followed by one frame per line.
-            return fieldName + ENTER + string.Join(ENTER, sGroup);
+            return message + ENTER + string.Join(ENTER, numberedLines);
 
             string getCallStep(System.Reflection.MethodBase method)
             {
