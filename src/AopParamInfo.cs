@@ -16,7 +16,7 @@ namespace NearAop
         /// Public and non-public, static and instance, so private and static members can be
         /// matched.
         /// </summary>
-        private const BindingFlags ALL_MEMBRE 
+        private const BindingFlags ALL_MEMBERS 
             = BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Static | BindingFlags.Instance;
         private readonly Lazy<ParamNameMapping> paramNameMap;
         #endregion
@@ -33,7 +33,7 @@ namespace NearAop
             // Matches on MemberInfo.ToString() signature text such as "Void Run(Int32)", not the
             // bare name, so overloads are told apart. First throws InvalidOperationException when
             // nothing matches.
-            MemberInfo = type.GetMembers(ALL_MEMBRE).First(x => memberName == x.ToString());
+            MemberInfo = type.GetMembers(ALL_MEMBERS).First(x => memberName == x.ToString());
             // The parameter mapping is built only on the first read of Mapping.
             paramNameMap = CreateParamNameMapping();
         }
@@ -48,7 +48,7 @@ namespace NearAop
         {
             // The member is chosen by ReflectionIdAttribute.IsTarget. The first match wins, and no
             // match throws InvalidOperationException.
-            MemberInfo = type.GetMembers(ALL_MEMBRE).First(x => ReflectionIdAttribute.IsTarget(x, id));
+            MemberInfo = type.GetMembers(ALL_MEMBERS).First(x => ReflectionIdAttribute.IsTarget(x, id));
             paramNameMap = CreateParamNameMapping();
         }
         #endregion

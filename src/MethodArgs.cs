@@ -29,7 +29,7 @@ namespace NearAop
         }
         #endregion
 
-        #region perporty
+        #region property
         /// <summary>
         /// Reading this forces both the member lookup and the parameter mapping.
         /// </summary>
